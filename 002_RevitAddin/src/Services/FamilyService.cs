@@ -24,6 +24,7 @@ namespace Revit.Addin.Services
                     .OfType<Family>()
                     .Cast<Family>()
                     .Select((family) => ConvertFamily(family))
+                    .ToList()
                     .AsEnumerable();
             });
         }

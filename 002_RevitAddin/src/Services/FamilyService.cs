@@ -22,7 +22,6 @@ namespace Revit.Addin.Services
                 return new FilteredElementCollector(app.ActiveUIDocument.Document)
                     .OfClass(typeof(Family))
                     .OfType<Family>()
-                    .Cast<Family>()
                     .Select((family) => ConvertFamily(family))
                     .ToList()
                     .AsEnumerable();

@@ -3,7 +3,6 @@ using Autodesk.Revit.UI;
 using Revit.Async;
 using Revit.Addin.Commands;
 using Revit.Addin.Services;
-using UI.Lib.ViewModels;
 
 namespace Revit.Addin
 {

@@ -2,7 +2,6 @@ using System.Reflection;
 using Autodesk.Revit.UI;
 using Revit.Async;
 using Revit.Addin.Commands;
-using Revit.Addin.Services;
 
 namespace Revit.Addin
 {
